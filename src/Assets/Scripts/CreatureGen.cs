@@ -16,7 +16,7 @@ public class CreatureGen : MonoBehaviour
         var posX = gameArea.transform.position.x;
         var posY = gameArea.transform.position.y;
 
-        GameObject creature = Instantiate(creaturePrefab, new Vector3(posX, posY),
+        Instantiate(creaturePrefab, new Vector3(posX, posY),
             Quaternion.identity, transform);
     }
 }
